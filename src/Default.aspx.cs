@@ -66,7 +66,7 @@ namespace WebSite
             {
                 throw;
             }
-            this.ClientScript.RegisterStartupScript(this.GetType(), "info", "<script language='javascript'>alert('压缩成功');</script>");
+            this.ClientScript.RegisterStartupScript(this.GetType(), "info", "<script language='javascript'>alert('解压成功');</script>");
         }
     }
 }
