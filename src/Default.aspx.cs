@@ -20,8 +20,12 @@ namespace WebSite
         {
             //获得压缩级别
             int level = int.Parse(this.droplevel.SelectedValue);
-            //获得压缩文件存放目录
-            string foldPath = this.txtPaht.Text;
+            //获得压缩文件存放目录，限定在站点的File目录之内
+            string foldPath = Path.GetFullPath(Path.Combine(Server.MapPath("~/File"), this.txtPaht.Text));
+            if (!foldPath.StartsWith(Server.MapPath("~/File") + Path.DirectorySeparatorChar))
+            {
+                throw new UnauthorizedAccessException(foldPath);
+            }
             //判断是否存在目录
             if (!Directory.Exists(foldPath))
             {
@@ -51,7 +55,12 @@ namespace WebSite
         {
             string unZipFile = "~/File/20100102100100.zip";
             unZipFile = Server.MapPath(unZipFile);
-            string unZipPath = this.txtUnZip.Text;
+            //解压目录，同样限定在站点的File目录之内
+            string unZipPath = Path.GetFullPath(Path.Combine(Server.MapPath("~/File"), this.txtUnZip.Text));
+            if (!unZipPath.StartsWith(Server.MapPath("~/File") + Path.DirectorySeparatorChar))
+            {
+                throw new UnauthorizedAccessException(unZipPath);
+            }
             if (!Directory.Exists(unZipPath))
             {
                 Directory.CreateDirectory(unZipPath);

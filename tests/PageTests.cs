@@ -22,7 +22,8 @@ public class PageTests
         return Http.PostAsync("", new FormUrlEncodedContent(fields)).Result.Content.ReadAsStringAsync().Result;
     }
 
-    static string NewFolder() => Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "new", "folder");
+    // A new folder as the user names it, relative to the site's File folder, where the page keeps it.
+    static string NewFolder() => Path.Combine(Guid.NewGuid().ToString("N"), "new", "folder");
 
     [Fact]
     public void ZipWritesTheJpgIntoANewFolderAtTheChosenLevel()
@@ -30,8 +31,8 @@ public class PageTests
         var sizes = new List<long>();
         foreach (string level in new[] { "0", "9" })
         {
-            string folder = NewFolder();
-            string html = Post("btnZip", new() { ["txtPaht"] = folder, ["droplevel"] = level });
+            string name = NewFolder(), folder = Site + "File/" + name;
+            string html = Post("btnZip", new() { ["txtPaht"] = name, ["droplevel"] = level });
             Assert.Contains("alert('压缩成功')", html);
             string zip = Assert.Single(Directory.GetFiles(folder));
             Assert.Matches(@"/\d{14}\.zip$", zip);
@@ -46,14 +47,22 @@ public class PageTests
             sizes.Add(new FileInfo(zip).Length);
         }
         Assert.True(sizes[0] > sizes[1], "level 0 should give the larger zip");
+
+        string outside = Path.Combine(Path.GetTempPath(), NewFolder());
+        Assert.DoesNotContain("alert('压缩成功')", Post("btnZip", new() { ["txtPaht"] = outside, ["droplevel"] = "0" }));
+        Assert.False(Directory.Exists(outside));
     }
 
     [Fact]
     public void UnZipExtractsTheSiteZipIntoANewFolder()
     {
-        string folder = NewFolder();
-        string html = Post("btnUnZip", new() { ["txtUnZip"] = folder });
+        string name = NewFolder(), folder = Site + "File/" + name;
+        string html = Post("btnUnZip", new() { ["txtUnZip"] = name });
         Assert.Contains("alert('解压成功')", html);
         Assert.Equal(Jpg, File.ReadAllBytes(Path.Combine(folder, "258bdb0ba6f2ef23b1351d37.jpg")));
+
+        string outside = Path.Combine(Path.GetTempPath(), NewFolder());
+        Assert.DoesNotContain("alert('解压成功')", Post("btnUnZip", new() { ["txtUnZip"] = outside }));
+        Assert.False(Directory.Exists(outside));
     }
 }
