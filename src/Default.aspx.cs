@@ -16,16 +16,24 @@ namespace WebSite
             
         }
 
+        //把用户给的目录放在站点的File目录之内，在其外则拒绝
+        private string InFileFolder(string folder)
+        {
+            string root = Server.MapPath("~/File");
+            string path = Path.GetFullPath(Path.Combine(root, folder));
+            if (!path.StartsWith(root + Path.DirectorySeparatorChar))
+            {
+                throw new UnauthorizedAccessException(path);
+            }
+            return path;
+        }
+
         protected void Button1_Click(object sender, EventArgs e)
         {
             //获得压缩级别
             int level = int.Parse(this.droplevel.SelectedValue);
             //获得压缩文件存放目录，限定在站点的File目录之内
-            string foldPath = Path.GetFullPath(Path.Combine(Server.MapPath("~/File"), this.txtPaht.Text));
-            if (!foldPath.StartsWith(Server.MapPath("~/File") + Path.DirectorySeparatorChar))
-            {
-                throw new UnauthorizedAccessException(foldPath);
-            }
+            string foldPath = InFileFolder(this.txtPaht.Text);
             //判断是否存在目录
             if (!Directory.Exists(foldPath))
             {
@@ -56,11 +64,7 @@ namespace WebSite
             string unZipFile = "~/File/20100102100100.zip";
             unZipFile = Server.MapPath(unZipFile);
             //解压目录，同样限定在站点的File目录之内
-            string unZipPath = Path.GetFullPath(Path.Combine(Server.MapPath("~/File"), this.txtUnZip.Text));
-            if (!unZipPath.StartsWith(Server.MapPath("~/File") + Path.DirectorySeparatorChar))
-            {
-                throw new UnauthorizedAccessException(unZipPath);
-            }
+            string unZipPath = InFileFolder(this.txtUnZip.Text);
             if (!Directory.Exists(unZipPath))
             {
                 Directory.CreateDirectory(unZipPath);
